@@ -44,14 +44,14 @@ public class FacebookAdPlugin : MonoBehaviour {
         //Get Gameobject Reference.
         adView.Register(gameObject);
         //Register delagete methods.
-        adView.AdViewDidLoad = new FBAdViewBridgeCallback(OnLoad);
-        adView.AdViewDidFailWithError = new FBAdViewBridgeErrorCallback(OnError);
-        adView.AdViewWillLogImpression = new FBAdViewBridgeCallback(() => {
+        adView.AdViewDidLoad = OnLoad;
+        adView.AdViewDidFailWithError = OnError;
+        adView.AdViewWillLogImpression = () => {
             Debug.Log("Ad view logged impression.");
-        });
-        adView.AdViewDidClick = new FBAdViewBridgeCallback(() => {
+        };
+        adView.AdViewDidClick = () => {
             Debug.Log("Ad view clicked.");
-        });
+        };
         //Add Test Device for Development.
         if (useTestDevice) {
             AdSettings.AddTestDevice(testDeviceID);
